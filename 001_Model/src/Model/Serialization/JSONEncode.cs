@@ -1,0 +1,101 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Model.Serialization {
+	[System.Serializable]
+	partial class StringValue : Layers.ComplexValue, ISerializable {
+		private string text;
+
+		public StringValue() {
+		}
+
+		public StringValue(string text) {
+			this.text = text;
+		}
+
+		protected StringValue(SerializationInfo info, StreamingContext context) {
+			this.text = (string)info.GetValue("string", typeof(string));
+		}
+
+		public string Text {
+			get { return this.text; }
+			set { this.text = value; }
+		}
+
+		public override string ToString() {
+			// A null text renders as the JSON literal null instead of a quoted string.
+			return this.text == null ? "null" : "\"" + Escape(this.text) + "\"";
+		}
+
+		public override DataValue ResolveTable(System.Collections.Hashtable table) {
+			return this;
+		}
+
+		public override void GetObjectData(SerializationInfo info, StreamingContext context) {
+			info.AddValue("string", this.text);
+		}
+	}
+
+	[System.Serializable]
+	class EmptyValue : Layers.ComplexValue, ISerializable {
+		public EmptyValue() {
+		}
+
+		protected EmptyValue(SerializationInfo info, StreamingContext context) {
+
+		}
+
+		public override string ToString() {
+			// Renders as the JSON null literal and holds no state.
+			return "null";
+		}
+
+		public override DataValue ResolveTable(System.Collections.Hashtable table) {
+			return this;
+		}
+
+		public override void GetObjectData(SerializationInfo info, StreamingContext context) {
+		}
+	}
+
+	[System.Serializable]
+	class DoubleValue : Layers.ComplexValue, ISerializable {
+		private double number;
+
+		public DoubleValue() {
+		}
+
+		public DoubleValue(double number) {
+			this.number = number;
+		}
+
+		protected DoubleValue(SerializationInfo info, StreamingContext context) {
+			this.number = info.GetDouble("double");
+		}
+
+		public double Number {
+			get { return this.number; }
+			set { this.number = value; }
+		}
+
+		public override string ToString() {
+			// Whole numbers render without a decimal point, e.g. 5.0 gives "5" while 2.5 stays
+			// "2.5".
+			if (number == Math.Round(number, 0)) {
+				// Whole values outside the long range give an unspecified result from this cast.
+				return ((long)number).ToString();
+			} else {
+				// Uses the current culture, so the decimal separator can differ from the JSON dot.
+				return number.ToString();
+			}
+		}
+
+		public override DataValue ResolveTable(System.Collections.Hashtable table) {
+			return this;
+		}
+
+		public override void GetObjectData(SerializationInfo info, StreamingContext context) {
+			info.AddValue("double", this.number);
+		}
+	}
+}
