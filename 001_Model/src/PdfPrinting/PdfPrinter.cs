@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
+using PrinterSupport;
 
 namespace PdfPrinting
 {

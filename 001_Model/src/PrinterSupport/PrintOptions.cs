@@ -172,5 +172,12 @@ namespace PrinterSupport {
         /// </summary>
         public PrintOptions() {
         }
+
+        /// <summary>
+        /// Receives the license key and user id that PdfPrinter's constructor hands on. It neither
+        /// accepts a key nor marks the options licensed, and stores nothing.
+        /// </summary>
+        internal void fxg(string licenseKey, string userId) {
+        }
     }
 }

@@ -1,0 +1,9 @@
+namespace ComEventSinks
+{
+	/// <summary>
+	/// Owner handed to a ComEventSinkAdapter.
+	/// </summary>
+	public class ComEventOwner
+	{
+	}
+}

@@ -1,0 +1,10 @@
+namespace Configuration
+{
+	/// <summary>
+	/// Logging level; Error is the default that the log calls name.
+	/// </summary>
+	internal enum OutputLevel
+	{
+		Error
+	}
+}

@@ -1,0 +1,7 @@
+namespace Layers {
+	/// <summary>
+	/// Key validator of a license.
+	/// </summary>
+	class KeyReader {
+	}
+}

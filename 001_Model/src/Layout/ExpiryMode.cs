@@ -1,0 +1,7 @@
+namespace Layout {
+	/// <summary>
+	/// How a license expires.
+	/// </summary>
+	enum ExpiryMode {
+	}
+}

@@ -1,0 +1,10 @@
+using PdfPrinting;
+
+namespace Sizes {
+    /// <summary>
+    /// Default print flags.
+    /// </summary>
+    internal class Defaults {
+        public static PdfPrinter.PrintFlags fieldimpl1;
+    }
+}
