@@ -44,17 +44,16 @@ namespace MensajeSender
                     Console.WriteLine("Puede recibir 6 Parametros");
                     Console.WriteLine("HELP      - Muestra la Ayuda");
                     Console.WriteLine("TESTSMS   - Manda un SMS predeterminado al creador");
-                    Console.WriteLine("TESTMAIL  - Manda un EMAIL predeterminado al creador");
+                    Console.WriteLine("TESTEMAIL - Manda un EMAIL predeterminado al creador");
                     Console.WriteLine("SMS       - Envia un SMS con los parametros                 TIPO->SMS         MENSAJE->Texto      NUMDESTINO->Texto");
                     Console.WriteLine("EMAIL     - Envia un EMAIL modo Texto con los parametros    TIPO->EMAIL       MENSAJE->Texto      DESTINO->Texto");
                     Console.WriteLine("EMAILHTML - Envia un EMAIL modo Grafico con los parametros  TIPO->EMAILHTML   PLANTILLA->Texto    DESTINO->Texto");
                     Respuesta = 1;
                 }
-                // The checks are separate ifs, not else-ifs, so TESTSMS rewrites Tipo to "SMS" and
-                // the SMS block below then runs a second send with the same number and text.
+                // The checks are separate ifs, not else-ifs; TESTSMS keeps its Tipo, so the SMS
+                // block below does not send the test message a second time.
                 if (Tipo.Equals("TESTSMS"))
                 {
-                    Tipo = "SMS";
                     CrearMensaje = "SMS de Prueba para Envio desde Sender";
                     Contacto = "+575550000000";
                     Mandar = new Sms();
@@ -86,14 +85,27 @@ namespace MensajeSender
                     MandarCorreo.mensaje.Subject = Asunto.ToString();
                     MandarCorreo.mensaje.Body = CrearMensaje.ToString();
                     MandarCorreo.mensaje.To.Add(new System.Net.Mail.MailAddress("usuario@correo.example", "Destinatario de Prueba"));
-                    MandarCorreo.MandarCorreo();
-                    // Respuesta is set to 1 no matter what MandarCorreo reports.
-                    Respuesta = 1;
+                    Salida = MandarCorreo.MandarCorreo();
+                    if (Salida) Respuesta = 1; else Respuesta = 0;
                 }
-                if (Tipo.Equals("EMAIL"))
+                // EMAIL sends the text as a plain body, EMAILHTML as an HTML body.
+                if (Tipo.Equals("EMAIL") || Tipo.Equals("EMAILHTML"))
                 {
                     MandarCorreo = new Correos();
-                    Respuesta = 1;
+                    MandarCorreo.mensaje.Body = CrearMensaje;
+                    MandarCorreo.mensaje.IsBodyHtml = Tipo.Equals("EMAILHTML");
+                    try
+                    {
+                        MandarCorreo.mensaje.To.Add(Contacto);
+                        Salida = MandarCorreo.MandarCorreo();
+                    }
+                    catch (Exception Error)
+                    {
+                        // An empty or malformed destination is refused before anything is sent.
+                        Console.WriteLine("Error : " + Error.Message);
+                        Salida = false;
+                    }
+                    if (Salida) Respuesta = 1; else Respuesta = 0;
                 }
             }
             else
