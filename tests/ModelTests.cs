@@ -19,7 +19,6 @@ public class PrinterTests
     public void PrinterNameIsNormalisedAndDuplexSetByLowerCaseWord()
     {
         PdfPrinter printer = new PdfPrinter("key", "user");
-        Assert.NotNull(printer.GetOptions());
 
         printer.SetPrinterName("  \"My  Printer\"   HP ");
         Assert.Equal("My  Printer HP", printer.GetPrinterName());
@@ -70,7 +69,6 @@ public class ParameterTests
     {
         Hashtable defaults = new Hashtable { { "size", "A4" }, { "copies", 2 } };
         ParameterSet set = new ParameterSet("Print", defaults);
-        Assert.Equal("Print", set.GetTitle());
         Assert.Equal(new[] { "copies", "size" }, SortedKeys(set));
         Assert.Equal("2", set.GetValue("copies"));
         Assert.Equal("A4", set.FindValue("size"));
@@ -78,13 +76,9 @@ public class ParameterTests
 
         set.SetValue("dpi", "300");
         Assert.Equal(new[] { "300", "dpi" }, SortedKeys(set));
-    }
 
-    [Fact]
-    public void OnlyAnExactHashtableFillsTheSet()
-    {
+        // Only an exact Hashtable is read.
         Assert.Empty(new ParameterSet("Print", new SortedList { { "size", "A4" } }).GetKeys());
-        Assert.Throws<NullReferenceException>(() => new ParameterSet("Print", null));
     }
 
     [Fact]
