@@ -75,7 +75,14 @@ public class ParameterTests
         Assert.Null(set.GetValue("missing"));
 
         set.SetValue("dpi", "300");
-        Assert.Equal(new[] { "300", "dpi" }, SortedKeys(set));
+        set.SetValue("size", "A3");
+        Assert.Equal(new[] { "copies", "dpi", "size" }, SortedKeys(set));
+        Assert.Equal("300", set.GetValue("dpi"));
+        Assert.Equal("A3", set.GetValue("size"));
+        Assert.Equal("2", set.GetValue("copies"));
+
+        foreach (ParameterSet.ParameterValue value in set.GetValues())
+            Assert.Equal(set.GetValue(value.Name), value.Value);
 
         // Only an exact Hashtable is read.
         Assert.Empty(new ParameterSet("Print", new SortedList { { "size", "A4" } }).GetKeys());

@@ -76,15 +76,14 @@ namespace ConfigModel {
         public void SetValue(string name, string value) {
             // 削除
             string[] keys = new string[this.entries.Count];
-            // Names are copied first because the loop below removes from the front of the list
-            // while counting against this snapshot.
+            // Names are copied first; the loop below walks the list from the back, so a removal
+            // does not shift the entries still to be checked.
             for (int i = 0; i < this.entries.Count; i++) {
                 keys[i] = ((EventBinding)this.entries[i]).Name;
             }
-            for (int i = 0; i < keys.Length; i++) {
-                // Always takes index 0, so each pass removes the current head until the list is
-                // empty.
-                EventBinding current = (EventBinding)this.entries[0];
+            for (int i = keys.Length - 1; i >= 0; i--) {
+                // Only the entry with this name is removed; the other parameters stay.
+                EventBinding current = (EventBinding)this.entries[i];
                 bool bMatch = false;
                 foreach (string key in keys) {
                     if (current.Name == key) {
@@ -93,19 +92,11 @@ namespace ConfigModel {
                     }
                 }
                 Debug.Assert(bMatch);
-                this.entries.Remove(current);
+                if (current.Name == name) this.entries.Remove(current);
             }
-            // The list is already empty here; after this, SetValue leaves only the new entries,
-            // not the earlier ones.
-            this.entries.Clear();
-            this.Initialize();
 
             // 再生成
-            this.SetValues(new string[]{
-                  name
-                , value
-            }
-            , "hashtable");
+            this.entries.Add(new EventBinding(name, value, typeof(string)));
         }
 
         public void SetValues(string[] keys, string mode) {
@@ -138,9 +129,8 @@ namespace ConfigModel {
             ParameterValue[] output = new ParameterValue[this.entries.Count];
             for (int i = 0; i < this.entries.Count; i++) {
                 EventBinding info = (EventBinding)this.entries[i];
-                // Only the value is passed on, so ParameterValue splits that text on '=' to get a
-                // key and value.
-                output[i] = new ParameterValue(info.Value);
+                // ParameterValue splits "name=value" on '=' to get the key and the value.
+                output[i] = new ParameterValue(info.Name + "=" + info.Value);
             }
             return (output);
         }
