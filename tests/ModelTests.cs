@@ -2,9 +2,11 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing.Printing;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Runtime.Serialization.Formatters.Binary;
+using System.Threading;
 using ConfigModel;
 using Model.Serialization;
 using PdfPrinting;
@@ -117,6 +119,17 @@ public class JsonValueTests
         TableValue table = new TableValue();
         table.SetDoubles("box", new double[] { 1, 2.5, -3, 4, 5 });
         Assert.Equal("{\"box\":[1,2.5,-3,4]}", table.ToString());
+
+        CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+        Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            Assert.Equal("-0.25", new DoubleValue(-0.25).ToString());
+        }
+        finally
+        {
+            Thread.CurrentThread.CurrentCulture = culture;
+        }
 
         ListValue list = new ListValue();
         list.Add(new BoolValue(true));

@@ -79,14 +79,13 @@ namespace Model.Serialization {
 		}
 
 		public override string ToString() {
-			// Whole numbers render without a decimal point, e.g. 5.0 gives "5" while 2.5 stays
-			// "2.5".
-			if (number == Math.Round(number, 0)) {
-				// Whole values outside the long range give an unspecified result from this cast.
+			// Whole numbers within the long range render without a decimal point, e.g. 5.0 gives
+			// "5" while 2.5 stays "2.5".
+			if (number == Math.Round(number, 0) && Math.Abs(number) < long.MaxValue) {
 				return ((long)number).ToString();
 			} else {
-				// Uses the current culture, so the decimal separator can differ from the JSON dot.
-				return number.ToString();
+				// The invariant culture keeps the JSON dot as the decimal separator.
+				return number.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			}
 		}
 
