@@ -89,6 +89,11 @@ namespace MensajeSender
                 Console.WriteLine("Error : " + Error.Message,Error.Message);
                 return false;
             }
+            finally
+            {
+                // The port is released after every send, also when a command fails.
+                if (port != null) port.Close();
+            }
         }
 
         /// <summary>
