@@ -72,7 +72,7 @@ namespace PrinterSupport {
                 info.Arguments += " " + 1;
             }
 
-            info.Arguments += " " + 1;
+            info.Arguments += " " + nCopies;
             info.Arguments += " " + 5;
             info.Arguments += " " + true;
             info.Arguments += " " + deleteAfterPrint;
