@@ -911,7 +911,7 @@ namespace PdfPrinting
         /// <returns>Page saved as image.</returns>
         public Bitmap RenderPage(byte[] data, int page, int width, int height)
         {
-            return RenderPage(data, null, page, width, null, false, width, height);
+            return RenderPage(data, null, page, 150, null, false, width, height);
         }
 
         /// <summary>
@@ -1009,7 +1009,7 @@ namespace PdfPrinting
         /// <returns>Page saved as image.</returns>
         public Bitmap RenderPage(byte[] data, int page, int dpi, string password)
         {
-            return RenderPage(data, null, page, dpi, password, false, dpi, dpi);
+            return RenderPage(data, null, page, dpi, password, false, 0, 0);
         }
 
         /// <summary>
