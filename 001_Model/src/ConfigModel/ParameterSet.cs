@@ -335,7 +335,7 @@ namespace ConfigModel {
 
             // get、set　のシグネチャを指定する
             public void Rename(string name) {
-                this.valueType = this.valueType.GetType();
+                this.handlerName = name;
                 return;
             }
 
