@@ -55,12 +55,12 @@ public class PrinterTests
     [Fact]
     public void DeviceSettingsComeFromTheShippedIniFile()
     {
-        var device = Project.AppSettings.aao("[Device]");
+        var device = Project.AppSettings.GetSection("[Device]");
         foreach (string key in new[] { "uniprintg", "iprintaut", "iprint", "uniprintp" })
             Assert.Equal(key, device[key]);
         Assert.Equal("iprint", Project.AppSettings["iprint"]);
         Assert.Null(Project.AppSettings["missing"]);
-        Assert.Null(Project.AppSettings.aao("[Missing]"));
+        Assert.Null(Project.AppSettings.GetSection("[Missing]"));
     }
 }
 

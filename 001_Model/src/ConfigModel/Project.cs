@@ -41,7 +41,7 @@ namespace ConfigModel {
         }
 
         // セクションのキーと値 (例: "[Device]")
-        public StringDictionary aao(string section) {
+        public StringDictionary GetSection(string section) {
             return ((StringDictionary)this.sections[section]);
         }
     }

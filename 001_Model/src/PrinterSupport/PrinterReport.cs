@@ -57,7 +57,7 @@ namespace PrinterSupport {
 
             int nCopies = ps.Copies;
             string fileName = ps.PrinterName;
-            StringDictionary sd = Project.AppSettings.aao("[Device]");
+            StringDictionary sd = Project.AppSettings.GetSection("[Device]");
             info.Arguments += " " + Quote(fileName);
             info.Arguments += " " + Quote(sd["uniprintg"]);
             info.Arguments += " " + Quote(sd["iprintaut"]);
