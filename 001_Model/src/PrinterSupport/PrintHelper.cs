@@ -32,10 +32,10 @@ namespace PrinterSupport {
             return null;
         }
         /// <summary>
-        /// Returns Defaults.fieldimpl1 whatever the options hold.
+        /// Returns Defaults.PrintFlags whatever the options hold.
         /// </summary>
         internal static PdfPrinter.PrintFlags ResolveFormat(PrintOptions options) {
-            return Defaults.fieldimpl1;
+            return Defaults.PrintFlags;
         }
         public static string ReadValue(string name) {
             return null;

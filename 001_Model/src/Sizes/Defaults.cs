@@ -5,6 +5,6 @@ namespace Sizes {
     /// Default print flags.
     /// </summary>
     internal class Defaults {
-        public static PdfPrinter.PrintFlags fieldimpl1;
+        public static PdfPrinter.PrintFlags PrintFlags;
     }
 }
