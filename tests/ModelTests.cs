@@ -29,10 +29,10 @@ public class PrinterTests
         printer.SetPrinterName(" \"\"  ");
         Assert.Equal("", printer.GetPrinterName());
 
-        printer.SetFileName("horizontal");
+        printer.SetDuplexName("horizontal");
         Assert.Equal(Duplex.Horizontal, printer.GetDuplex());
-        printer.SetFileName("Vertical");
-        Assert.Equal("Horizontal", printer.GetFileName());
+        printer.SetDuplexName("Vertical");
+        Assert.Equal("Horizontal", printer.GetDuplexName());
     }
 
     [Fact]

@@ -16,8 +16,8 @@ namespace ModelExample
             PdfPrinter printer = new PdfPrinter(null, null);
             printer.SetPrinterName("  \"Office  Laser\"   2nd   floor ");
             Console.WriteLine("Printer name: [" + printer.GetPrinterName() + "]");
-            printer.SetFileName("vertical");
-            Console.WriteLine("Duplex: " + printer.GetFileName());
+            printer.SetDuplexName("vertical");
+            Console.WriteLine("Duplex: " + printer.GetDuplexName());
 
             Hashtable defaults = new Hashtable();
             defaults["size"] = "A4";

@@ -85,19 +85,19 @@ namespace PdfPrinting
         }
 
         /// <summary>
-        /// Reports the duplex mode as text. SetFileName accepts it back only in lower case.
+        /// Reports the duplex mode as text. SetDuplexName accepts it back only in lower case.
         /// </summary>
-        public string GetFileName()
+        public string GetDuplexName()
         {
             // This returns the name of the current duplex mode, as in "Simplex", "Vertical" or
-            // "Horizontal". It is not a file name.
+            // "Horizontal".
             return duplex.ToString();
         }
 
         /// <summary>
         /// Sets the duplex mode from a lower-case word. Unrecognised words are ignored.
         /// </summary>
-        public void SetFileName(string value)
+        public void SetDuplexName(string value)
         {
             // The comparison is ordinal and case-sensitive, so only the lower-case words
             // "simplex", "vertical" and "horizontal" are recognised. "Simplex", with a capital
