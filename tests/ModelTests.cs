@@ -185,11 +185,11 @@ public class JsonValueTests
             new DoubleValue(1.5), inner, table, image, new EmptyValue(), new RangeValue(1, 2),
             new BoolValue(true), new StringValue("s") });
 
-        Canvas.Shapes.Rectangle result = list.Export();
+        Canvas.Shapes.ExportList result = list.Export();
 
         Assert.Equal(6, result.Count);
         Assert.Equal(1.5, result[0]);
-        Assert.Equal(new object[] { "in" }, ((Canvas.Shapes.Rectangle)result[1]).ToArray());
+        Assert.Equal(new object[] { "in" }, ((Canvas.Shapes.ExportList)result[1]).ToArray());
         Assert.Same(table, result[2]);
         Assert.Equal(new byte[] { 9 }, result[3]);
         Assert.Equal(true, result[4]);

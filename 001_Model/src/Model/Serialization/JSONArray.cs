@@ -143,8 +143,8 @@ namespace Model.Serialization {
 		/// Nested lists are exported recursively, and items of other types such as EmptyValue or
 		/// RangeValue are skipped.
 		/// </summary>
-		public Canvas.Shapes.Rectangle Export() {
-			Canvas.Shapes.Rectangle result = new Canvas.Shapes.Rectangle();
+		public Canvas.Shapes.ExportList Export() {
+			Canvas.Shapes.ExportList result = new Canvas.Shapes.ExportList();
 
 			foreach (object item in items) {
 				if (item is ListValue) {
