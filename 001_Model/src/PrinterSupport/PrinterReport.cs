@@ -56,16 +56,16 @@ namespace PrinterSupport {
             if (ps == null) return ("-1");
 
             int nCopies = ps.Copies;
-            string fileName = ps.PrinterName;
+            string printerName = ps.PrinterName;
             StringDictionary sd = Project.AppSettings.GetSection("[Device]");
-            info.Arguments += " " + Quote(fileName);
+            info.Arguments += " " + Quote(printerName);
             info.Arguments += " " + Quote(sd["uniprintg"]);
             info.Arguments += " " + Quote(sd["iprintaut"]);
             info.Arguments += " " + Quote(sd["iprint"]);
             info.Arguments += " " + Quote(sd["uniprintp"]);
 
             PrinterSettings dps = new PrinterSettings();
-            if (dps.PrinterName == fileName) {
+            if (dps.PrinterName == printerName) {
                 info.Arguments += " " + 0;
             }
             else {
@@ -87,8 +87,7 @@ namespace PrinterSupport {
             prd.ErrorCode = "0";
             prd.ErrorMessage = "SUCCESS";
             PrintResult result = (PrintResult)prd;
-            string code = result.Code;
-            return (code);
+            return (result.Code);
 #endif
         }
 
