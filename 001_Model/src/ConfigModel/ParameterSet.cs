@@ -174,7 +174,7 @@ namespace ConfigModel {
 
             public string GetKey() {
                 // Text without '=' has a single part, so the key is the whole text.
-                return ((string[])this.GetAliases())[0];
+                return this.GetAliases()[0];
             }
 
             public string[] GetAliases() {
@@ -199,7 +199,7 @@ namespace ConfigModel {
             public object GetRawValue() {
                 // Needs at least one '='; "size=A4" gives "A4", while "size" throws
                 // IndexOutOfRangeException. Extra '=' parts after the second are ignored.
-                return (((string[])this.GetAliases())[1]);
+                return (this.GetAliases()[1]);
             }
 
             public bool IsReadOnly() {
@@ -311,7 +311,7 @@ namespace ConfigModel {
             // visual studioで保護機能のあるタブに表示される属性
             public object GetSource() {
                 // Needs a Name containing '=', as with ParameterValue.GetRawValue.
-                return ((string[])this.GetParameterTypes())[1];
+                return this.GetParameterTypes()[1];
             }
 
             // read only属性及び自分で入力した属性

@@ -46,7 +46,7 @@ namespace Layout {
 			for (int i = 0; i < count; i++) {
 				// Samples the buffer evenly, e.g. buffer length 10 and count 5 read indices 0, 2,
 				// 4, 6 and 8.
-				int j = (int)(buffer.Length * ((double)i / (double)count));
+				int j = (int)(buffer.Length * ((double)i / count));
 				// The modulus keeps the index between 1 and the table length minus 1, so entry 0
 				// is never chosen.
 				result[i] = symbols[(buffer[j] % (symbols.Length - 1)) + 1];

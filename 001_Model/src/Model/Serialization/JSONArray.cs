@@ -150,7 +150,7 @@ namespace Model.Serialization {
 				if (item is ListValue) {
 					result.Add(((ListValue)item).Export());
 				} else if (item is TableValue) {
-					result.Add((TableValue)item);
+					result.Add(item);
 				} else if (item is ImageValue) {
 					result.Add(((ImageValue)item).Data);
 				} else if (item is DoubleValue) {
@@ -439,7 +439,7 @@ namespace Model.Serialization {
 		/// replaces.
 		/// </summary>
 		public DataValue this[string key] {
-			get { return entries.ContainsKey(key) ? (DataValue)entries[key] : (DataValue)null; }
+			get { return entries.ContainsKey(key) ? (DataValue)entries[key] : null; }
 			set { this.entries[key] = value; }
 		}
 
@@ -479,7 +479,7 @@ namespace Model.Serialization {
 		}
 
 		public string GetString(string key, string defaultValue) {
-			return entries.ContainsKey(key) ? ((StringValue)((DataValue)entries[key])).Text : defaultValue;
+			return entries.ContainsKey(key) ? ((StringValue)entries[key]).Text : defaultValue;
 		}
 
 		public byte[] GetBytes(string key, byte[] defaultValue) {
@@ -488,15 +488,15 @@ namespace Model.Serialization {
 		}
 
 		public bool GetBool(string key, bool defaultValue) {
-			return entries.ContainsKey(key) ? ((BoolValue)((DataValue)entries[key])).Flag : defaultValue;
+			return entries.ContainsKey(key) ? ((BoolValue)entries[key]).Flag : defaultValue;
 		}
 
 		public TableValue GetTable(string key, TableValue defaultValue) {
-			return entries.ContainsKey(key) ? ((TableValue)((DataValue)entries[key])) : defaultValue;
+			return entries.ContainsKey(key) ? ((TableValue)entries[key]) : defaultValue;
 		}
 
 		internal ImageValue GetImage(string key, ImageValue defaultValue) {
-			return entries.ContainsKey(key) ? ((ImageValue)((DataValue)entries[key])) : defaultValue;
+			return entries.ContainsKey(key) ? ((ImageValue)entries[key]) : defaultValue;
 		}
 
 		internal void PutValue(string key, DataValue value) {
