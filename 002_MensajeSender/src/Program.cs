@@ -82,8 +82,8 @@ namespace MensajeSender
                     // separate sending agent.
                     MandarCorreo.mensaje.Sender = new System.Net.Mail.MailAddress("usuario@correo.example", "Email Auto-Sender");
                     MandarCorreo.mensaje.From = new System.Net.Mail.MailAddress("usuario@correo.example", "Email Auto-Sender");
-                    MandarCorreo.mensaje.Subject = Asunto.ToString();
-                    MandarCorreo.mensaje.Body = CrearMensaje.ToString();
+                    MandarCorreo.mensaje.Subject = Asunto;
+                    MandarCorreo.mensaje.Body = CrearMensaje;
                     MandarCorreo.mensaje.To.Add(new System.Net.Mail.MailAddress("usuario@correo.example", "Destinatario de Prueba"));
                     Salida = MandarCorreo.MandarCorreo();
                     if (Salida) Respuesta = 1; else Respuesta = 0;
