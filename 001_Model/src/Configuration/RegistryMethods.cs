@@ -6,7 +6,7 @@ namespace Configuration {
 	/// <summary>
 	/// Thin wrapper over the kernel32 private-profile INI functions.
 	/// </summary>
-	internal class IniFile2
+	internal class IniFile
 	{
 		public string FileName;
 
@@ -20,7 +20,7 @@ namespace Configuration {
 		[DllImport("kernel32", EntryPoint = "GetPrivateProfileString")]
 		private static extern int GetPrivateProfileString(string section, string key, string defaultValue, StringBuilder returnValue, int size, string filePath);
 
-		public IniFile2(string fileName)
+		public IniFile(string fileName)
 		{
 		}
 
