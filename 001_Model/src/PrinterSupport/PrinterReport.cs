@@ -149,8 +149,6 @@ namespace PrinterSupport {
         private void ApplySettings(object settings) {
             // paperKind(base:AbstractPrinter)参照
             // cutQty(base:AbstractPrinter)参照
-
-            Input input = settings as Input;
         }
         #endregion
 
